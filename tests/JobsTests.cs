@@ -61,10 +61,7 @@ public class JobsTests : Scene
     [Fact]
     public void ActivaRigid_PlayerContactTurnsGravityOnAndRecordsFlag()
     {
-        var script = Attach<ActivaRigid>("Lampara");
-        script.ID = 8;
-        script.Rig = script.gameObject.AddComponent<Rigidbody>();
-        script.Rig.useGravity = false;
+        var script = Falling();
         Frame();
         Assert.False(script.Rig.useGravity);
         script.gameObject.SendMessage("OnTriggerStay", Collider());
@@ -150,8 +147,7 @@ public class JobsTests : Scene
     [Fact]
     public void Caballito_FirstPlayerContactSetsCaballo()
     {
-        var horse = Attach<Caballito>("Caballito");
-        horse.ANIX = horse.gameObject.AddComponent<Animator>();
+        var horse = Horse();
         Frame();
         horse.gameObject.SendMessage("OnTriggerStay", Collider());
         Assert.Equal(1, horse.ANIX.GetInteger("Caballo"));

@@ -50,12 +50,8 @@ public class RulesTests : Scene
         pass.ID = 6;
         var zone = Attach<ActivaInter>("Zona");
         zone.ID = 9;
-        var falls = Attach<ActivaRigid>("Lampara");
-        falls.ID = 8;
-        falls.Rig = falls.gameObject.AddComponent<Rigidbody>();
-        falls.Rig.useGravity = false;
-        var horse = Attach<Caballito>("Caballito");
-        horse.ANIX = horse.gameObject.AddComponent<Animator>();
+        var falls = Falling();
+        var horse = Horse();
         var other = Collider("Untagged");
         pass.gameObject.SendMessage("OnTriggerEnter", other);
         foreach (var script in new MonoBehaviour[] { zone, falls, horse }) script.gameObject.SendMessage("OnTriggerStay", other);
@@ -66,12 +62,8 @@ public class RulesTests : Scene
     [Fact]
     public void SetFlags_ReplayGravityAndCaballo()
     {
-        var falls = Attach<ActivaRigid>("Lampara");
-        falls.ID = 8;
-        falls.Rig = falls.gameObject.AddComponent<Rigidbody>();
-        falls.Rig.useGravity = false;
-        var horse = Attach<Caballito>("Caballito");
-        horse.ANIX = horse.gameObject.AddComponent<Animator>();
+        var falls = Falling();
+        var horse = Horse();
         INICIO.INTER[8] = 1;
         INICIO.INTER[45] = 1;
         Frame();

@@ -35,6 +35,23 @@ public abstract class Scene : IDisposable
         return obj.AddComponent<BoxCollider>();
     }
 
+    // A hanging object that falls once the Player touches it.
+    protected ActivaRigid Falling()
+    {
+        var script = Attach<ActivaRigid>("Lampara");
+        script.ID = 8;
+        script.Rig = script.gameObject.AddComponent<Rigidbody>();
+        script.Rig.useGravity = false;
+        return script;
+    }
+
+    protected Caballito Horse()
+    {
+        var horse = Attach<Caballito>("Caballito");
+        horse.ANIX = horse.gameObject.AddComponent<Animator>();
+        return horse;
+    }
+
     protected static void Frame(float seconds = 0.5f) => Engine.Frame(seconds);
 
     protected static bool InScene(string name) => GameObject.Find(name) != null;
