@@ -55,6 +55,9 @@ namespace UnityEngine
     {
         internal bool started;
 
+        // Not destroyed, on an active object: the engine calls it.
+        internal bool live => !destroyed && gameObject.activeSelf;
+
         // The engine finds a script's Start, Update and messages by name.
         internal void Call(string method, params object[] args) =>
             GetType().GetMethod(method)?.Invoke(this, BindingFlags.DoNotWrapExceptions, null, args, null);

@@ -18,13 +18,13 @@ namespace UnityEngine
             Time.time += seconds;
             behaviours.RemoveAll(b => b.destroyed);
             foreach (var behaviour in behaviours.ToArray())
-                if (!behaviour.destroyed && behaviour.gameObject.activeSelf && !behaviour.started)
+                if (behaviour.live && !behaviour.started)
                 {
                     behaviour.started = true;
                     behaviour.Call("Start");
                 }
             foreach (var behaviour in behaviours.ToArray())
-                if (!behaviour.destroyed && behaviour.gameObject.activeSelf && behaviour.started) behaviour.Call("Update");
+                if (behaviour.live && behaviour.started) behaviour.Call("Update");
             foreach (var waiting in routines.ToArray())
                 if (waiting.owner.destroyed || Time.time >= waiting.at)
                 {
