@@ -108,6 +108,7 @@ INICIO.INTER[41] = 1;
 INICIO.INTER[47] = 1;
 Play("flags 41 and 47 set");
 Say("flag 41, Llave1", $"{INICIO.INTER[41]}, {INICIO.Llave1}");
+Say("saw collider on", saw.enabled);
 Say("TapaCerra", Found("TapaCerra"));
 
 INICIO.Bomba = 1;

@@ -62,10 +62,9 @@ public class Cogido : MonoBehaviour
         if (gameObject.name == "Tubo" && INICIO.Tubo > 0) Destroy(gameObject);
         if (gameObject.name == "TuboCar" && INICIO.TuboCar > 0) Destroy(gameObject);
         if (gameObject.name == "Sierra" && INICIO.Sierra > 0) Destroy(gameObject);
-        // The saw can be picked up only while flag 41 is exactly 1. Flag 41 becomes 2 in the same
-        // frame, so the collider may be left in whichever state it was last given.
+        // The saw can be picked up only once flag 41 is set: 1, then 2 from the same frame on.
         if (gameObject.name == "Sierra" && INICIO.Sierra == 0 && INICIO.INTER[41] == 0) GetComponent<BoxCollider>().enabled = false;
-        if (gameObject.name == "Sierra" && INICIO.Sierra == 0 && INICIO.INTER[41] == 1) GetComponent<BoxCollider>().enabled = true;
+        if (gameObject.name == "Sierra" && INICIO.Sierra == 0 && INICIO.INTER[41] > 0) GetComponent<BoxCollider>().enabled = true;
         // The lids are tied to flags 47 and 48 rather than inventory.
         if (gameObject.name == "TapaCerra" && INICIO.INTER[47] == 1) Destroy(gameObject);
         if (gameObject.name == "TapaCerra2" && INICIO.INTER[48] == 1) Destroy(gameObject);

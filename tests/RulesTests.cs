@@ -86,12 +86,15 @@ public class RulesTests : Scene
     }
 
     [Fact]
-    public void Saw_ColliderIsOffWhileFlag41IsZero()
+    public void Saw_ColliderIsOffWhileFlag41IsZeroAndOnOnceItIsSet()
     {
         var saw = Make("Sierra").AddComponent<BoxCollider>();
         saw.gameObject.AddComponent<Cogido>();
         Frame();
         Assert.False(saw.enabled);
+        INICIO.INTER[41] = 1;
+        Frame();
+        Assert.True(saw.enabled);
     }
 
     [Fact]
