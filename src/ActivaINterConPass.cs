@@ -19,7 +19,6 @@ public class ActivaINterConPass : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider Col)
     {
-        bool flag = true;
         // Only a flag of 0 is raised; other values are left alone.
         if (INICIO.INTER[ID] == 0 && Col.tag == "Player")
         {
@@ -28,7 +27,7 @@ public class ActivaINterConPass : MonoBehaviour
 
         // With Desac set, the second check sees the 1 just written and resets it to 0 in the same
         // call.
-        if (Desac == flag && INICIO.INTER[ID] == 1 && Col.tag == "Player")
+        if (Desac && INICIO.INTER[ID] == 1 && Col.tag == "Player")
         {
             INICIO.INTER[ID] = 0;
         }
