@@ -59,8 +59,8 @@ public class Bomba : MonoBehaviour
         INICIO.Bomba = 3;
         yield return new WaitForSeconds(1f);
         // The instance is parented to the bomb, so it is destroyed along with the bomb at step 4.
-        var gameObject = Instantiate(Objetivo, this.gameObject.transform.position, rot);
-        gameObject.transform.parent = this.gameObject.transform;
+        var instancia = Instantiate(Objetivo, transform.position, rot);
+        instancia.transform.parent = transform;
         INICIO.GeneCand2 = false;
         Muro.SetActive(false);
         Din.SetActive(false);
